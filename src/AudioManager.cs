@@ -52,14 +52,13 @@ public class AudioManager : MonoBehaviour {
 	public AudioSource buttonSound;
 	 
 	/// <summary>
-	/// Time of the last bird call; -1 lets the first call through since Time.time minus -1 already
-	/// exceeds 6.
+	/// Time of the last bird call; negative infinity lets the first call through.
 	/// </summary>
 	private float lastBirdSound;
 	
 	// Use this for initialization
 	void Start () {
-		lastBirdSound = -1;
+		lastBirdSound = float.NegativeInfinity;
 	}
 	
 	// Update is called once per frame
@@ -82,7 +81,7 @@ public class AudioManager : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Only sources playing right now are paused and lose their clip; idle sources keep theirs.
+	/// Every source named here loses its clip; those playing right now are paused first.
 	/// </summary>
 	public void UnloadPrologSounds() {
 		clearAudioSourceArray(clangSound);
@@ -310,21 +309,21 @@ public class AudioManager : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Pause comes before dropping the clip; sources that were not playing are left untouched.
+	/// Pause comes before dropping the clip.
 	/// </summary>
 	private void clearAudioSourceArray(AudioSource[] audioSourceArray) {
 		foreach(AudioSource source in audioSourceArray) {
 			if(source.isPlaying) {
 				source.Pause();
-				source.audio.clip = null;
 			}
+			source.audio.clip = null;
 		}
 	}
 	
 	private void clearAudioSource(AudioSource audioSource) {		
 		if(audioSource.isPlaying) {
 			audioSource.Pause();
-			audioSource.audio.clip = null;
 		}
+		audioSource.audio.clip = null;
 	}
 }

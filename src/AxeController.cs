@@ -80,6 +80,9 @@ public class AxeController : MonoBehaviour {
 	/// </summary>
 	public void StartAxe(GameObject lineObject, Vector3 mainCharacterPosition) {
 		this.lineObject = lineObject;
+		if(packedSprite == null)
+			packedSprite = gameObject.GetComponent<PackedSprite>();
+		this.axeState = AxeState.Throw;
 		this.packedSprite.SetColor(Color.white);
 		this.packedSprite.PlayAnim(0);
 		this.transform.position = new Vector3(mainCharacterPosition.x,
@@ -131,12 +134,11 @@ public class AxeController : MonoBehaviour {
 					Vector3 n = direction.normalized;
 					axeState = AxeState.Flying;
 					foreach(Transform child in this.transform) {
-						// y is negated, so the impulse mirrors the drawn vertical direction.
 						// Children get the same impulse so the particle trail stays with the axe.
-						child.gameObject.rigidbody.AddForce(new Vector3(n.x*(throwPower),(-n.y*throwPower),0),ForceMode.Impulse);
+						child.gameObject.rigidbody.AddForce(new Vector3(n.x*(throwPower),(n.y*throwPower),0),ForceMode.Impulse);
 					}
 					
-					this.rigidbody.AddForce(new Vector3(n.x*(throwPower),(-n.y*throwPower),0),ForceMode.Impulse);
+					this.rigidbody.AddForce(new Vector3(n.x*(throwPower),(n.y*throwPower),0),ForceMode.Impulse);
 				}
 				break;
 				
@@ -184,6 +186,11 @@ public class AxeController : MonoBehaviour {
 							axeState = AxeState.Killed;
 
 						}
+					} else {
+						// An axe that leaves the camera's view has missed.
+						Vector3 viewPoint = Camera.main.WorldToViewportPoint(transform.position);
+						if(viewPoint.x < 0 || viewPoint.x > 1 || viewPoint.y < 0 || viewPoint.y > 1)
+							StopAxe(true);
 					}
 				}
 				break;
@@ -360,13 +367,13 @@ public class AxeController : MonoBehaviour {
 	
 	
 	public void UpdateTrophies() {
-		// Strictly more than 10 in a row; the flag is written only once.
-		if(killInARow > 10 && PlayerPrefs.GetInt(TrophyManager.tenKillInARowTrophyName) != 1) {
+		// Ten or more in a row; the flag is written only once.
+		if(killInARow >= 10 && PlayerPrefs.GetInt(TrophyManager.tenKillInARowTrophyName) != 1) {
 			PlayerPrefs.SetInt(TrophyManager.tenKillInARowTrophyName,1);
 		}
 
-		// Exactly 100, so this is only awarded if it runs when the count is exactly 100.
-		if(overAllKill == 100 && PlayerPrefs.GetInt(TrophyManager.hundredKillsOverallTrophyName) != 1) {
+		// A hundred or more overall.
+		if(overAllKill >= 100 && PlayerPrefs.GetInt(TrophyManager.hundredKillsOverallTrophyName) != 1) {
 			PlayerPrefs.SetInt(TrophyManager.hundredKillsOverallTrophyName,1);
 		}		
 	}

@@ -8,7 +8,9 @@ public class EnemyProlog : MonoBehaviour {
 	private PackedSprite packedSprite;
 
 	// Use this for initialization
-	void Start () {	}
+	void Start () {
+		packedSprite = GetComponent<PackedSprite>();
+	}
 	
 	// Update is called once per frame
 	void Update () {	}

@@ -20,6 +20,8 @@ public class LevelDataManager : MonoBehaviour {
 	}
 	
 	void Awake() {
+		populateSaveDataArray();
+		LoadAllLevelData();
 	}
 
 	void OnApplicationPause(bool pause) {

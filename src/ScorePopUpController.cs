@@ -8,6 +8,7 @@ public class ScorePopUpController : MonoBehaviour {
 	
 	// Use this for initialization
 	void Awake () {
+		textMesh = GetComponent<TextMesh>();
 	}
 	
 	// Update is called once per frame
@@ -16,6 +17,7 @@ public class ScorePopUpController : MonoBehaviour {
 	}
 	
 	public void SetScore(int point) {
+		textMesh.text = point.ToString();
 	}	
 	
 	private void removeThis() {

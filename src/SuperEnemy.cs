@@ -40,8 +40,15 @@ public partial class SuperEnemy : MonoBehaviour {
     //----------------------------------------
     // Instance Methods(Public)
     //----------------------------------------
-    void Awake() {}
-    void Update() {}
+    void Awake() {
+    	packedSprite = GetComponent<PackedSprite>();
+    	boxCollider = GetComponent<BoxCollider>();
+    	deathTime = 1f;
+    }
+    void Update() {
+    	if(enemyState == EnemyState.Frozen)
+    		UpdateDeath();
+    }
     /// <summary>
     /// Resets the per-kind variables before placing, so pooled enemies carry nothing over.
     /// </summary>
@@ -54,16 +61,26 @@ public partial class SuperEnemy : MonoBehaviour {
     public void SetShouldSpawnOrb(bool value){
     }  
     
+    /// <summary>
+    /// A hit enemy stops, and dies once it has stood frozen for deathTime.
+    /// </summary>
     public void Freeze() {
+    	enemyState = EnemyState.Frozen;
+    	waitTime = deathTime;
+    	packedSprite.Pause();
 	}
     
-    public void Unfreeze() {}
+    public void Unfreeze() {
+    	enemyState = EnemyState.Moving;
+    	packedSprite.Resume();
+    }
     
     /// <summary>
     /// AxeController calls this with true for Normal enemies as soon as they are hit.
     /// </summary>
     public void IncreaseHitbox(bool increaseHitBox) {
-    	
+    	if(increaseHitBox)
+    		boxCollider.size = boxCollider.size * 1.5f;
     }
     
     /// <summary>
@@ -87,11 +104,17 @@ public partial class SuperEnemy : MonoBehaviour {
     private void UpdateStun() {}
     private void Stun() {}
     
-    private void EnemyDie() {}
+    private void EnemyDie() {
+    	Destroy(gameObject);
+    }
     private void removeEnemy() {}
     
     //Death
-    private void UpdateDeath() {}
+    private void UpdateDeath() {
+    	waitTime -= Time.deltaTime;
+    	if(waitTime <= 0)
+    		EnemyDie();
+    }
 	private void SpawnOrb() {}
 	
 	private void SpawnIceCrash() {}

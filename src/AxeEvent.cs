@@ -1,0 +1,6 @@
+using UnityEngine;
+
+/// <summary>
+/// Handed the axe that has finished.
+/// </summary>
+public delegate void AxeEvent(GameObject axe);

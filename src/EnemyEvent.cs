@@ -1,0 +1,6 @@
+using UnityEngine;
+
+/// <summary>
+/// Handed the enemy that fires it.
+/// </summary>
+public delegate void EnemyEvent(GameObject enemy);

@@ -1,0 +1,8 @@
+/// <summary>
+/// Stored as its int value by LevelSaveData.
+/// </summary>
+public enum LevelRank {
+	BRONZE,
+	SILVER,
+	GOLD
+}

@@ -1,0 +1,3 @@
+public partial class SuperEnemy {
+	public partial class EnemyComparer : EnemyBase.EnemyComparer {}
+}
