@@ -90,6 +90,17 @@ public class ThrowTests {
 	}
 	
 	[Fact]
+	public void NoNewLineComesWhileThrowingIsNotAllowed() {
+		axeManager.DontAllowAxeThrow();
+		Throw(512, 100);
+		Engine.RunFrame();
+		Assert.Empty(Object.FindObjectsOfType<LineController>());
+		axeManager.AllowAxeThrow();
+		Engine.RunFrame();
+		Assert.Single(Object.FindObjectsOfType<LineController>());
+	}
+	
+	[Fact]
 	public void APressInTheBottom150PixelsAddsNoVertexAndTheLineIsMadeAnew() {
 		LineController first = Object.FindObjectsOfType<LineController>().Single();
 		Throw(512, 100);
