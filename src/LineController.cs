@@ -41,10 +41,10 @@ public class LineController : MonoBehaviour {
 			if(Physics.Raycast(ray, out hit, 100*this.minLineDist, 1 << LayerMask.NameToLayer("UIHidden"))) {
 				return;	
 			}
-			// Screen-pixel distance is scaled by 0.0068 and compared with minLineDist, so about
-			// 221 px are needed for 1.5. The vertex count must be odd, so the new vertex makes it even.
-			if((Vector3.Distance(Input.mousePosition, 
-								lineRenderer.GetPosition(currentPosition-1))*0.0068f) >= this.minLineDist 
+			// Screen-pixel distance from the last vertex is scaled by 0.0068 and compared with minLineDist,
+			// so about 221 px are needed for 1.5. The vertex count must be odd, so the new vertex makes it even.
+			if((Vector2.Distance(Input.mousePosition, 
+								Camera.main.WorldToScreenPoint(lineRenderer.GetPosition(currentPosition-1)))*0.0068f) >= this.minLineDist 
 								&& lineRenderer.GetVertexCount()%2 == 1) {
 				// Ignores the bottom 150 px and top 50 px of the screen.
 				if(Input.mousePosition.y > 150 && Input.mousePosition.y < Screen.height-50) {

@@ -16,6 +16,10 @@ namespace UnityEngine {
 		public static implicit operator Vector2(Vector3 v) {
 			return new Vector2(v.x, v.y);
 		}
+
+		public static float Distance(Vector2 a, Vector2 b) {
+			return (float) Math.Sqrt((a.x - b.x) * (a.x - b.x) + (a.y - b.y) * (a.y - b.y));
+		}
 	}
 
 	public struct Vector3 {

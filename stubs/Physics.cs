@@ -132,6 +132,11 @@ namespace UnityEngine {
 			return new Ray(ScreenToWorldPoint(new Vector3(position.x, position.y, 0)), new Vector3(0, 0, 1));
 		}
 
+		public Vector3 WorldToScreenPoint(Vector3 position) {
+			Vector3 viewport = WorldToViewportPoint(position);
+			return new Vector3(viewport.x * Screen.width, viewport.y * Screen.height, viewport.z);
+		}
+
 		/// <summary>
 		/// (0, 0) at the view's bottom left and (1, 1) at its top right.
 		/// </summary>

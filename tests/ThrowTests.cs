@@ -100,10 +100,16 @@ public class ThrowTests {
 		Assert.Single(Object.FindObjectsOfType<LineController>());
 	}
 	
-	[Fact]
-	public void APressInTheBottom150PixelsAddsNoVertexAndTheLineIsMadeAnew() {
+	/// <summary>
+	/// The character stands at (112, 334) px on screen, so (200, 334) is 88 px from it, under the 221 px a
+	/// vertex needs.
+	/// </summary>
+	[Theory]
+	[InlineData(512, 100)]
+	[InlineData(200, 334)]
+	public void APressInTheBottom150PixelsOrNearTheFirstVertexAddsNoVertexAndTheLineIsMadeAnew(float x, float y) {
 		LineController first = Object.FindObjectsOfType<LineController>().Single();
-		Throw(512, 100);
+		Throw(x, y);
 		Engine.RunFrame();
 		Assert.True(first == null);
 		Assert.Empty(Object.FindObjectsOfType<AxeController>());
