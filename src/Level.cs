@@ -20,7 +20,7 @@ public class Level {
   
   public void SetTutorials(string tutorialText) {
     // Splits on newline only, and StringSplitOptions.None keeps empty lines.
-    string[] separator = {"\n"}; // keep_empty_entries
+    string[] separator = {"\n"};
 		tutorials = tutorialText.Split(separator, StringSplitOptions.None);
   }
 }

@@ -60,8 +60,7 @@ public class LevelDataManager : MonoBehaviour {
 		this.isLevelDataLoaded = false;
 		// Level numbers are 1-based, array slots 0-based.
 		for(int i = 1; i <= Generic.NumberOfLevels; i++) {
-			LevelSaveData data = new LevelSaveData(i);
-			this.levelSaveDataArray[i-1] = data;
+			this.levelSaveDataArray[i-1] = new LevelSaveData(i);
 		}
 	}
 	
