@@ -14,7 +14,7 @@ public class GoldenMoleController : MonoBehaviour {
 	private AudioManager audioManager;
 	private PackedSprite packedSprite;
 	private TextMesh scoreText;
-	private GoldenMoleState goldenModeState;
+	private GoldenMoleState goldenMoleState;
 	private Rect goldenMoleBorder;
 	
 	private float timeLeft;

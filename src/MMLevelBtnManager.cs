@@ -29,7 +29,7 @@ public class MMLevelBtnManager : MonoBehaviour {
 	 /// </summary>
 	 GameObject levelBtnWithRankReveal;
 	 GameObject levelBtnWithRankHide;
-	 GameObject levelBtnMewUnlocked;
+	 GameObject levelBtnNewUnlocked;
 	 GameObject levelBtnToBeUnlocked;
 	
 	 float waitTime;
